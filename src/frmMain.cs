@@ -272,9 +272,9 @@ namespace priromex.ScreenParts {
                 string STRFMT = ConfigHelper.ReadValue("OUTPUTFORMAT");
                 string STRSFX = ConfigHelper.ReadValue("OUTPUTSUFFIX");
                 string STRDIR = ConfigHelper.ReadValue("OUTPUTDIRECTORY");
-                //Check whether a backslash is missing and add it if necessary
-                if (STRDIR.EndsWith("\\") == false) {
-                    STRDIR += "\\";
+                //Check whether a directory separator is missing and add it if necessary
+                if (STRDIR.EndsWith(Path.DirectorySeparatorChar.ToString()) == false) {
+                    STRDIR += Path.DirectorySeparatorChar;
                 }
 
                 //Should you be propted for a filename or not
@@ -431,11 +431,11 @@ namespace priromex.ScreenParts {
         }
 
         private void CheckCaptureDirectory() {
-            // An empty setting is replaced by the executable's folder with a trailing backslash.
+            // An empty setting is replaced by the executable's folder with a trailing separator.
             // The cache is then cleared so later reads pick up the stored value.
             if (ConfigHelper.ReadValue("OUTPUTDIRECTORY") == "") {
                 #region CaptureCheckDir
-                string CAPTURECHECKDIR = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath).ToString() + "\\";
+                string CAPTURECHECKDIR = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath).ToString() + Path.DirectorySeparatorChar;
                 ConfigHelper.WriteValue("OUTPUTDIRECTORY", CAPTURECHECKDIR);
                 ConfigHelper.ClearConfigFromMemory();
                 #endregion

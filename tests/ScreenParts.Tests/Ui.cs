@@ -1,0 +1,101 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using priromex.ScreenParts;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ScreenParts.Tests {
+    /// <summary>
+    /// Runs a test on an STA thread with a fresh copy of the program's default settings, and
+    /// reaches the forms' private members as the program's own events do.
+    /// </summary>
+    static class Ui {
+        public static readonly string CaptureDir = Path.Combine(Path.GetTempPath(), "screenparts-tests");
+
+        public static void Run(Action<frmMain> test, params string[] settings) {
+            Exception failure = null;
+            Thread thread = new Thread(() => {
+                frmMain form = null;
+                try {
+                    string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+                    File.Copy(Path.Combine(Path.GetDirectoryName(config), "ScreenParts.exe.config"), config, true);
+                    if (Directory.Exists(CaptureDir)) {
+                        Directory.Delete(CaptureDir, true);
+                    }
+                    Directory.CreateDirectory(CaptureDir);
+                    ConfigHelper.WriteValue("OUTPUTDIRECTORY", CaptureDir);
+                    for (int i = 0; i < settings.Length; i += 2) {
+                        ConfigHelper.WriteValue(settings[i], settings[i + 1]);
+                    }
+                    ConfigHelper.ClearConfigFromMemory();
+                    form = new frmMain();
+                    Pump();
+                    test(form);
+                }
+                catch (Exception e) {
+                    failure = e;
+                }
+                finally {
+                    foreach (Form open in new System.Collections.ArrayList(Application.OpenForms)) {
+                        open.Dispose();
+                    }
+                    if (form != null) {
+                        form.Close();
+                    }
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            // A dialog left open would wait for a click forever.
+            Assert.True(thread.Join(60000), "the test left a dialog open");
+            if (failure != null) {
+                throw new Exception(failure.Message, failure);
+            }
+        }
+
+        public static void Pump() {
+            for (int i = 0; i < 10; i++) {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static object Call(object target, string name, params object[] args) {
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        public static T Field<T>(object target, string name) {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+        }
+
+        public static void Key(frmMain form, Keys key) {
+            Call(form, "OnKeyDown", new KeyEventArgs(key));
+            Pump();
+        }
+
+        /// <summary>
+        /// Lets the next dialog of type T that opens be handled by HANDLE, from within its own
+        /// modal loop.
+        /// </summary>
+        public static void OnDialog<T>(Action<T> handle) where T : Form {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) => {
+                foreach (Form open in Application.OpenForms) {
+                    if (open is T && open.Visible) {
+                        timer.Stop();
+                        handle((T)open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+    }
+}
