@@ -75,7 +75,7 @@
 				this.AutoScaleMode = AutoScaleMode.Font;
 				this.ClientSize = new Size(480, 420);
 				this.Controls.Add(this.tbxHelp);
-				this.Font = new Font("Lucida Console", 8.25F);
+				this.Font = new Font(FontFamily.GenericMonospace, 8.25F);
 				this.Name = "frmHelp";
 				this.Text = "Help";
 				this.ResumeLayout(false);

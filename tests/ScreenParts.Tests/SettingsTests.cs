@@ -105,6 +105,7 @@ namespace ScreenParts.Tests {
                 form.Close();
             });
             Ui.Run(form => {
+                // The Shown handler hides the frame (README: under Mono, Application.Run shows it again).
                 Assert.False(form.Visible);
                 ChangeSettings(form, dialog => Ui.Field<CheckBox>(dialog, "chkStartWithWindows").Checked = false);
                 Assert.Null(Registry.CurrentUser.OpenSubKey(RUN).GetValue("priromex.ScreenParts"));
