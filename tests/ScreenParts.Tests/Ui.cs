@@ -23,7 +23,7 @@ namespace ScreenParts.Tests {
                 frmMain form = null;
                 try {
                     string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-                    File.Copy(Path.Combine(Path.GetDirectoryName(config), "ScreenParts.exe.config"), config, true);
+                    File.Copy(Path.Combine(Path.GetDirectoryName(config), "defaults.config"), config, true);
                     if (Directory.Exists(CaptureDir)) {
                         Directory.Delete(CaptureDir, true);
                     }
