@@ -183,6 +183,23 @@ static int on_grab_error(Display *d, XErrorEvent *e)
     return 0;
 }
 
+/* With no event mask, a ClientMessage goes to the client that made the window. */
+static void send_client_message(Display *d, Window w, Atom type, long a, long b, long c, long e)
+{
+    XEvent msg;
+    memset(&msg, 0, sizeof msg);
+    msg.xclient.type = ClientMessage;
+    msg.xclient.window = w;
+    msg.xclient.message_type = type;
+    msg.xclient.format = 32;
+    msg.xclient.data.l[0] = a;
+    msg.xclient.data.l[1] = b;
+    msg.xclient.data.l[2] = c;
+    msg.xclient.data.l[3] = e;
+    XSendEvent(d, w, False, NoEventMask, &msg);
+    XFlush(d);
+}
+
 static void *listen_hotkey(void *arg)
 {
     HotKey *k = arg;
@@ -192,20 +209,9 @@ static void *listen_hotkey(void *arg)
         XNextEvent(k->d, &ev);
         if (ev.type == ClientMessage && ev.xclient.window == k->stop)
             break;
-        if (ev.type == KeyPress && ev.xkey.keycode == k->code) {
-            XEvent msg;
-            memset(&msg, 0, sizeof msg);
-            msg.xclient.type = ClientMessage;
-            msg.xclient.window = (Window)k->hwnd;
-            msg.xclient.message_type = post;
-            msg.xclient.format = 32;
-            msg.xclient.data.l[0] = (long)k->hwnd;
-            msg.xclient.data.l[1] = WM_HOTKEY;
-            msg.xclient.data.l[2] = k->id;
-            msg.xclient.data.l[3] = (k->vk << 16) | k->modifiers;
-            XSendEvent(k->d, (Window)k->hwnd, False, NoEventMask, &msg);
-            XFlush(k->d);
-        }
+        if (ev.type == KeyPress && ev.xkey.keycode == k->code)
+            send_client_message(k->d, (Window)k->hwnd, post, (long)k->hwnd, WM_HOTKEY, k->id,
+                                (k->vk << 16) | k->modifiers);
     }
     XCloseDisplay(k->d);
     return NULL;
@@ -264,12 +270,7 @@ int UnregisterHotKey(void *hwnd, int id)
         HotKey *k = &hotkeys[i];
         if (k->d && k->hwnd == hwnd && k->id == id) {
             Display *d = XOpenDisplay(NULL);
-            XEvent msg;
-            memset(&msg, 0, sizeof msg);
-            msg.xclient.type = ClientMessage;
-            msg.xclient.window = k->stop;
-            msg.xclient.format = 32;
-            XSendEvent(d, k->stop, False, NoEventMask, &msg);
+            send_client_message(d, k->stop, None, 0, 0, 0, 0);
             XCloseDisplay(d);
             pthread_join(k->thread, NULL);
             memset(k, 0, sizeof *k);
