@@ -21,17 +21,7 @@ namespace ScreenParts.Tests {
             Thread thread = new Thread(() => {
                 frmMain form = null;
                 try {
-                    string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-                    File.Copy(Path.Combine(Path.GetDirectoryName(config), "defaults.config"), config, true);
-                    if (Directory.Exists(CaptureDir)) {
-                        Directory.Delete(CaptureDir, true);
-                    }
-                    Directory.CreateDirectory(CaptureDir);
-                    ConfigHelper.WriteValue("OUTPUTDIRECTORY", CaptureDir);
-                    for (int i = 0; i < settings.Length; i += 2) {
-                        ConfigHelper.WriteValue(settings[i], settings[i + 1]);
-                    }
-                    ConfigHelper.ClearConfigFromMemory();
+                    Settings(settings);
                     form = new frmMain();
                     Pump();
                     test(form);
@@ -56,6 +46,24 @@ namespace ScreenParts.Tests {
             if (failure != null) {
                 throw new Exception(failure.Message, failure);
             }
+        }
+
+        /// <summary>
+        /// Starts the settings from the program's defaults, with an empty capture folder and
+        /// SETTINGS given as key, value pairs.
+        /// </summary>
+        public static void Settings(params string[] settings) {
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            File.Copy(Path.Combine(Path.GetDirectoryName(config), "defaults.config"), config, true);
+            if (Directory.Exists(CaptureDir)) {
+                Directory.Delete(CaptureDir, true);
+            }
+            Directory.CreateDirectory(CaptureDir);
+            ConfigHelper.WriteValue("OUTPUTDIRECTORY", CaptureDir);
+            for (int i = 0; i < settings.Length; i += 2) {
+                ConfigHelper.WriteValue(settings[i], settings[i + 1]);
+            }
+            ConfigHelper.ClearConfigFromMemory();
         }
 
         public static void Pump() {
