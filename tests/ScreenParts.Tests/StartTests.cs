@@ -26,22 +26,7 @@ namespace ScreenParts.Tests {
             SETUP.ConfigurationFile = Path.Combine(SETUP.ApplicationBase, "start.config");
             AppDomain DOMAIN = AppDomain.CreateDomain("start", null, SETUP);
             DOMAIN.SetData("STARTWITHWINDOWS", startWithWindows);
-            Exception failure = null;
-            Thread thread = new Thread(() => {
-                try {
-                    DOMAIN.DoCallBack(RunMain);
-                }
-                catch (Exception e) {
-                    failure = e;
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            Assert.True(thread.Join(60000), "the program did not end when its frame closed");
-            if (failure != null) {
-                throw new Exception(failure.Message, failure);
-            }
+            Ui.OnSta(() => DOMAIN.DoCallBack(RunMain), "the program did not end when its frame closed");
             return (bool)DOMAIN.GetData("VISIBLE");
         }
 

@@ -17,17 +17,14 @@ namespace ScreenParts.Tests {
         public static readonly string CaptureDir = Path.Combine(Path.GetTempPath(), "screenparts-tests");
 
         public static void Run(Action<frmMain> test, params string[] settings) {
-            Exception failure = null;
-            Thread thread = new Thread(() => {
+            // A dialog left open would wait for a click forever.
+            OnSta(() => {
                 frmMain form = null;
                 try {
                     Settings(settings);
                     form = new frmMain();
                     Pump();
                     test(form);
-                }
-                catch (Exception e) {
-                    failure = e;
                 }
                 finally {
                     foreach (Form open in new System.Collections.ArrayList(Application.OpenForms)) {
@@ -37,12 +34,27 @@ namespace ScreenParts.Tests {
                         form.Close();
                     }
                 }
+            }, "the test left a dialog open");
+        }
+
+        /// <summary>
+        /// Runs BODY on its own STA thread and throws what it threw; fails with HANG when it
+        /// has not ended within a minute.
+        /// </summary>
+        public static void OnSta(Action body, string hang) {
+            Exception failure = null;
+            Thread thread = new Thread(() => {
+                try {
+                    body();
+                }
+                catch (Exception e) {
+                    failure = e;
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            // A dialog left open would wait for a click forever.
-            Assert.True(thread.Join(60000), "the test left a dialog open");
+            Assert.True(thread.Join(60000), hang);
             if (failure != null) {
                 throw new Exception(failure.Message, failure);
             }
