@@ -244,7 +244,7 @@ namespace priromex.ScreenParts {
             VIRTUALFORM = new Rectangle(FORM_VIRTUAL_X, FORM_VIRTUAL_Y, Bounds.Width, Bounds.Height);
             if (CROPPED) {
                 // CropToSelection disposes BMPRAW itself. BMPRAW must not be used after this call.
-                BMP = new Bitmap(CropToSelection(BMPRAW, VIRTUALFORM));
+                BMP = CropToSelection(BMPRAW, VIRTUALFORM);
             }
             else {
                 BMP = new Bitmap(BMPRAW);
@@ -282,9 +282,9 @@ namespace priromex.ScreenParts {
                 if (PROMPT) {
                     SaveFileDialog STRSAVEDIALOG = new SaveFileDialog();
                     // The filter pairs a display name with a pattern taken straight from config:
-                    // OUTPUTFORMAT for the label and OUTPUTSUFFIX as the pattern and default
-                    // extension.
-                    STRSAVEDIALOG.Filter = STRFMT + " Image | " + STRSFX;
+                    // OUTPUTFORMAT for the label, "*" + OUTPUTSUFFIX as the pattern and
+                    // OUTPUTSUFFIX as the default extension.
+                    STRSAVEDIALOG.Filter = STRFMT + " Image|*" + STRSFX;
                     STRSAVEDIALOG.AddExtension = true;
                     STRSAVEDIALOG.DefaultExt = STRSFX;
                     STRSAVEDIALOG.FileName = LASTFILENAME;
@@ -333,7 +333,7 @@ namespace priromex.ScreenParts {
 
                         // Remembered so the next prompt starts with the previous name.
                         LASTFILENAME = STRSAVEDIALOG.FileName;
-                        LASTDIRECTORY = STRSAVEDIALOG.InitialDirectory;
+                        LASTDIRECTORY = Path.GetDirectoryName(STRSAVEDIALOG.FileName);
                     }
                 }
                 else if (PROMPT == false) {
@@ -630,6 +630,7 @@ namespace priromex.ScreenParts {
             if (CHANGECOUNT.DialogResult == DialogResult.OK) {
                 CAPTURENUMBER = GlobalVariables.SP_CAPTURECOUNT;
                 this.Invalidate();
+                CHANGECOUNT.Dispose();
             }
             else {
                 CHANGECOUNT.Dispose();
@@ -878,14 +879,14 @@ namespace priromex.ScreenParts {
         
         private void frmMain_Load(object sender, EventArgs e) {
             //Check whether ScreenParts is allready started
-            if (Convert.ToBoolean(ConfigHelper.ReadValue("USEGLOBALHOTKEYS"))) {
-                //3 = ALT + CTRL
-                RegisterGlobalHotKey(Keys.S, 3);
-            }
             if (CheckIfApplicationIsStarted()) {
                 // Application.Exit posts a shutdown, so the rest of startup, including Shown, may
                 // still run before the process ends.
                 Application.Exit();
+            }
+            else if (Convert.ToBoolean(ConfigHelper.ReadValue("USEGLOBALHOTKEYS"))) {
+                //3 = ALT + CTRL
+                RegisterGlobalHotKey(Keys.S, 3);
             }
         }
         private void frmMain_Shown(object sender, EventArgs e) {
@@ -952,8 +953,6 @@ namespace priromex.ScreenParts {
             Color FORECOLOR = Color.FromArgb(Convert.ToInt32(ConfigHelper.ReadValue("FOREGROUNDCOLOR")));
             SolidBrush FORECOLORBRUSH = new SolidBrush(FORECOLOR);
 
-            // Fonts, brushes and string formats created here are not disposed, so each paint
-            // allocates new GDI objects.
             FontFamily FAMILY = new FontFamily("Lucida Console");
             Font PRINTFONT = new Font(FAMILY, 8, FontStyle.Regular, GraphicsUnit.Point);
 
@@ -970,8 +969,8 @@ namespace priromex.ScreenParts {
             string STRWIDTHTEXT = TEXTWIDTH.ToString() + " px";
             PointF STRWIDTHLOC = new PointF(15, 5);
 
-            // Shows only the Major and MajorRevision parts of the assembly version.
-            string STRVERSION = "ScreenParts " + Convert.ToString(Assembly.GetExecutingAssembly().GetName().Version.Major) + "." + Convert.ToString(Assembly.GetExecutingAssembly().GetName().Version.MajorRevision) + " © 2008 priromex Coding";
+            // Shows only the Major and Minor parts of the assembly version.
+            string STRVERSION = "ScreenParts " + Convert.ToString(Assembly.GetExecutingAssembly().GetName().Version.Major) + "." + Convert.ToString(Assembly.GetExecutingAssembly().GetName().Version.Minor) + " © 2008 priromex Coding";
             PointF COPYRIGHT = new PointF(15, Bounds.Height - 15);
 
             string STRCAPTURENUMBER = Convert.ToString(CAPTURENUMBER);
@@ -985,6 +984,12 @@ namespace priromex.ScreenParts {
             // than 300x200, the counter more than 100x100.
             if (Width > 300 && Height > 200) {e.Graphics.DrawString(STRVERSION, PRINTFONT, FORECOLORBRUSH, COPYRIGHT, HORZTEXT); }
             if (Width > 100 && Height > 100) {e.Graphics.DrawString(CaptureNumberAddZeroes(CAPTURENUMBER), PRINTFONT, FORECOLORBRUSH, STRCAPTURELOCATION, HORZTEXT); }
+
+            FORECOLORBRUSH.Dispose();
+            PRINTFONT.Dispose();
+            FAMILY.Dispose();
+            VERTEXT.Dispose();
+            HORZTEXT.Dispose();
         }
         #endregion Drawing
 
@@ -1009,7 +1014,10 @@ namespace priromex.ScreenParts {
             this.Refresh();
             if (GlobalVariables.SP_TIMERDELAY > 0) {
                 // Drawing goes straight onto the window, not through Paint, so the next repaint
-                // wipes the digit. Each tick replaces GFX without disposing the previous one.
+                // wipes the digit. Each tick disposes the previous GFX before replacing it.
+                if (GFX != null) {
+                    GFX.Dispose();
+                }
                 GFX = Graphics.FromHwndInternal(this.Handle);
 
                 int FONTSIZE = 0;
@@ -1032,6 +1040,9 @@ namespace priromex.ScreenParts {
                 SolidBrush COUNTSB = new SolidBrush(Color.FromArgb(Convert.ToInt32(ConfigHelper.ReadValue("FOREGROUNDCOLOR"))));
 
                 GFX.DrawString(GlobalVariables.SP_TIMERDELAY.ToString(), COUNTFONT, COUNTSB, COUNTPOINT, STRFMT);
+                COUNTSB.Dispose();
+                COUNTFONT.Dispose();
+                STRFMT.Dispose();
             }
             else {
                 // The timer is stopped before capturing so a slow capture cannot trigger another

@@ -775,7 +775,7 @@ namespace priromex.ScreenParts
                 chkCustomNamingTimeAndDate.Enabled = false;
                 chkCustomNamingUseSequenceNumber.Enabled = false;
                 tbxCustomNamingBaseName.Enabled = false;
-                chkAlwaysPromptFilename.Enabled = true;
+                chkAlwaysPromptFilename.Enabled = chkCaptureToFile.Checked;
             }
         }
 
@@ -933,23 +933,26 @@ namespace priromex.ScreenParts
                 ConfigHelper.WriteValue("BORDERCOLOR", pnlBorderColor.BackColor.ToArgb().ToString());
                 ConfigHelper.WriteValue("OPACITY", numTransparency.Value.ToString());
 
-                ConfigHelper.WriteValue("OUTPUTFORMAT", lbxImageFormat.SelectedItem.ToString());
-                if (lbxImageFormat.SelectedItem.ToString() == "Bmp")
-                    ConfigHelper.WriteValue("OUTPUTSUFFIX", ".bmp");
-                else if (lbxImageFormat.SelectedItem.ToString() == "Emf")
-                    ConfigHelper.WriteValue("OUTPUTSUFFIX", ".emf");
-                else if (lbxImageFormat.SelectedItem.ToString() == "Exif")
-                    ConfigHelper.WriteValue("OUTPUTSUFFIX", ".xif");
-                else if (lbxImageFormat.SelectedItem.ToString() == "Gif")
-                    ConfigHelper.WriteValue("OUTPUTSUFFIX", ".gif");
-                else if (lbxImageFormat.SelectedItem.ToString() == "Jpeg")
-                    ConfigHelper.WriteValue("OUTPUTSUFFIX", ".jpg");
-                else if (lbxImageFormat.SelectedItem.ToString() == "Png")
-                    ConfigHelper.WriteValue("OUTPUTSUFFIX", ".png");
-                else if (lbxImageFormat.SelectedItem.ToString() == "Tiff")
-                    ConfigHelper.WriteValue("OUTPUTSUFFIX", ".tif");
-                else if (lbxImageFormat.SelectedItem.ToString() == "Wmf")
-                    ConfigHelper.WriteValue("OUTPUTSUFFIX", ".wmf");
+                if (lbxImageFormat.SelectedItem != null)
+                {
+                    ConfigHelper.WriteValue("OUTPUTFORMAT", lbxImageFormat.SelectedItem.ToString());
+                    if (lbxImageFormat.SelectedItem.ToString() == "Bmp")
+                        ConfigHelper.WriteValue("OUTPUTSUFFIX", ".bmp");
+                    else if (lbxImageFormat.SelectedItem.ToString() == "Emf")
+                        ConfigHelper.WriteValue("OUTPUTSUFFIX", ".emf");
+                    else if (lbxImageFormat.SelectedItem.ToString() == "Exif")
+                        ConfigHelper.WriteValue("OUTPUTSUFFIX", ".xif");
+                    else if (lbxImageFormat.SelectedItem.ToString() == "Gif")
+                        ConfigHelper.WriteValue("OUTPUTSUFFIX", ".gif");
+                    else if (lbxImageFormat.SelectedItem.ToString() == "Jpeg")
+                        ConfigHelper.WriteValue("OUTPUTSUFFIX", ".jpg");
+                    else if (lbxImageFormat.SelectedItem.ToString() == "Png")
+                        ConfigHelper.WriteValue("OUTPUTSUFFIX", ".png");
+                    else if (lbxImageFormat.SelectedItem.ToString() == "Tiff")
+                        ConfigHelper.WriteValue("OUTPUTSUFFIX", ".tif");
+                    else if (lbxImageFormat.SelectedItem.ToString() == "Wmf")
+                        ConfigHelper.WriteValue("OUTPUTSUFFIX", ".wmf");
+                }
 
                 ConfigHelper.WriteValue("USECUSTOMNAMING", chkUseCustomNaming.Checked.ToString());
                 ConfigHelper.WriteValue("BASEFILENAME", tbxCustomNamingBaseName.Text.ToString());

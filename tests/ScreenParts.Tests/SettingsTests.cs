@@ -56,6 +56,15 @@ namespace ScreenParts.Tests {
         }
 
         [Fact]
+        public void AStoredFormatOutsideTheListIsKeptAndTheOtherSettingsAreSaved() {
+            Ui.Run(form => {
+                ChangeSettings(form, dialog => Ui.Field<CheckBox>(dialog, "chkUseCustomNaming").Checked = true);
+                Assert.Equal("True", ConfigHelper.ReadValue("USECUSTOMNAMING"));
+                Assert.Equal("png", ConfigHelper.ReadValue("OUTPUTFORMAT"));
+            }, "OUTPUTFORMAT", "png");
+        }
+
+        [Fact]
         public void BaseNameIsCleanedAndAnEmptyOneGetsTheDefault() {
             Ui.Run(form => {
                 ChangeSettings(form, dialog => {
