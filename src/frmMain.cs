@@ -630,11 +630,8 @@ namespace priromex.ScreenParts {
             if (CHANGECOUNT.DialogResult == DialogResult.OK) {
                 CAPTURENUMBER = GlobalVariables.SP_CAPTURECOUNT;
                 this.Invalidate();
-                CHANGECOUNT.Dispose();
             }
-            else {
-                CHANGECOUNT.Dispose();
-            }
+            CHANGECOUNT.Dispose();
         }
 
         /// <summary>
