@@ -755,51 +755,51 @@ namespace priromex.ScreenParts {
                     Location = new Point(Location.X, Location.Y + 1);
                     break;
                 //Move Fast Right
-                case Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Alt:
+                case Keys.Right | Keys.Alt:
                     Location = new Point(Location.X + 10, Location.Y);
                     break;
                 //Move Fast Left
-                case Keys.LButton | Keys.MButton | Keys.Space | Keys.Alt:
+                case Keys.Left | Keys.Alt:
                     Location = new Point(Location.X - 10, Location.Y);
                     break;
                 //Move Fast Up
-                case Keys.RButton | Keys.MButton | Keys.Space | Keys.Alt:
+                case Keys.Up | Keys.Alt:
                     Location = new Point(Location.X, Location.Y - 10);
                     break;
                 //Move Fast Down
-                case Keys.Back | Keys.Space | Keys.Alt:
+                case Keys.Down | Keys.Alt:
                     Location = new Point(Location.X, Location.Y + 10);
                     break;
                 //Resize Wider
-                case Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Control:
+                case Keys.Right | Keys.Control:
                     Width = Width + 1;
                     break;
                 //Resize Narrower
-                case Keys.LButton | Keys.MButton | Keys.Space | Keys.Control:
+                case Keys.Left | Keys.Control:
                     Width = Width - 1;
                     break;
                 //Resize Shorter
-                case Keys.RButton | Keys.MButton | Keys.Space | Keys.Control:
+                case Keys.Up | Keys.Control:
                     Height = Height - 1;
                     break;
                 //Resize Taller
-                case Keys.Back | Keys.Space | Keys.Control:
+                case Keys.Down | Keys.Control:
                     Height = Height + 1;
                     break;
                 //Resize Much Wider
-                case Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Control | Keys.Alt:
+                case Keys.Right | Keys.Control | Keys.Alt:
                     Width = Width + 10;
                     break;
                 //Resize Much Narrower
-                case Keys.LButton | Keys.MButton | Keys.Space | Keys.Control | Keys.Alt:
+                case Keys.Left | Keys.Control | Keys.Alt:
                     Width = Width - 10;
                     break;
                 //Resize Much Shorter
-                case Keys.RButton | Keys.MButton | Keys.Space | Keys.Control | Keys.Alt:
+                case Keys.Up | Keys.Control | Keys.Alt:
                     Height = Height - 10;
                     break;
                 //Resize Much Taller
-                case Keys.Back | Keys.Space | Keys.Control | Keys.Alt:
+                case Keys.Down | Keys.Control | Keys.Alt:
                     Height = Height + 10;
                     break;
                 //Capture Screen With Cropping
@@ -807,7 +807,7 @@ namespace priromex.ScreenParts {
                     CaptureSelection(0, true);
                     break;
                 //Capture Screen Without Cropping
-                case Keys.LButton | Keys.MButton | Keys.Back | Keys.Control:
+                case Keys.Return | Keys.Control:
                     CaptureSelection(0, false);
                     break;
                 //Show ScreenParts Help Guide
@@ -827,9 +827,6 @@ namespace priromex.ScreenParts {
                     OpenCaptureDirectory();
                     break;
             }
-            //* Tip: Keys.LButton = 0x0001 + Keys.RButton = 0x0002 + Keys.MButton = 0x0004, so in this way you can
-            //* use the value As a unique flag. For this usage, the bitwise OR operator (or) is used.
-            //* To query for one flag And Not the others, the "And" operator can be used like: "If value And Keys.Back = Keys.Back".
         }
         
         /// <summary>
