@@ -90,7 +90,7 @@ namespace priromex.ScreenParts {
         private int MAXWIDTH = 999999999;
 
         private bool ISMOVING = false;
-        private bool ISREZISING = false;
+        private bool ISRESIZING = false;
         private bool ISRESIZINGLEFT = false;
         private bool ISRESIZINGRIGHT = false;
         private bool ISRESIZINGTOP = false;
@@ -1060,50 +1060,50 @@ namespace priromex.ScreenParts {
             switch (e.Button) {
                 case MouseButtons.Left:
                     if (R1.Contains(MOUSEPOS)) {
-                        ISREZISING = true;
+                        ISRESIZING = true;
                         ISRESIZINGTOPLEFT = true;
                         this.RESIZESTART = PointToScreen(new Point(e.X, e.Y));
                     }
                     if (R2.Contains(MOUSEPOS)) {
-                        ISREZISING = true;
+                        ISRESIZING = true;
                         ISRESIZINGTOP = true;
                         this.RESIZESTART = PointToScreen(new Point(e.X, e.Y));
                     }
                     if (R3.Contains(MOUSEPOS)) {
-                        ISREZISING = true;
+                        ISRESIZING = true;
                         ISRESIZINGTOPRIGHT = true;
                         this.RESIZESTART = PointToScreen(new Point(e.X, e.Y));
                     }
                     if (R4.Contains(MOUSEPOS)) {
-                        ISREZISING = true;
+                        ISRESIZING = true;
                         ISRESIZINGLEFT = true;
                         this.RESIZESTART = PointToScreen(new Point(e.X, e.Y));
                     }
                     if (R5.Contains(MOUSEPOS) && e.Clicks == 1) {
                         ISMOVING = true;
-                        ISREZISING = false;
+                        ISRESIZING = false;
                         // MOUSEPOS now holds the grab offset inside the form, which MouseMove
                         // subtracts from the screen position.
                         MOUSEPOS = new Point(e.X, e.Y);
                         Cursor = Cursors.SizeAll;
                     }
                     if (R6.Contains(MOUSEPOS)) {
-                        ISREZISING = true;
+                        ISRESIZING = true;
                         ISRESIZINGRIGHT = true;
                         this.RESIZESTART = PointToScreen(new Point(e.X, e.Y));
                     }
                     if (R7.Contains(MOUSEPOS)) {
-                        ISREZISING = true;
+                        ISRESIZING = true;
                         ISRESIZINGBOTTOMLEFT = true;
                         this.RESIZESTART = PointToScreen(new Point(e.X, e.Y));
                     }
                     if (R8.Contains(MOUSEPOS)) {
-                        ISREZISING = true;
+                        ISRESIZING = true;
                         ISRESIZINGBOTTOM = true;
                         this.RESIZESTART = PointToScreen(new Point(e.X, e.Y));
                     }
                     if (R9.Contains(MOUSEPOS)) {
-                        ISREZISING = true;
+                        ISRESIZING = true;
                         ISRESIZINGBOTTOMRIGHT = true;
                         this.RESIZESTART = PointToScreen(new Point(e.X, e.Y));
                     }
@@ -1120,11 +1120,11 @@ namespace priromex.ScreenParts {
             // drags reach this branch.
             if (this.Capture) {
                 if (ISMOVING) {
-                    ISREZISING = false;
+                    ISRESIZING = false;
                     Location = new Point((Control.MousePosition.X - MOUSEPOS.X), (Control.MousePosition.Y - MOUSEPOS.Y));
                 }
                 
-                if (ISREZISING) {
+                if (ISRESIZING) {
                     ISMOVING = false;
                     if (ISRESIZINGTOPLEFT) {
                         // Edges that move the origin shift X or Y by the delta and shrink the size
@@ -1231,7 +1231,7 @@ namespace priromex.ScreenParts {
         /// </summary>
         private void frmMain_MouseUp(object sender, MouseEventArgs e) {
             ISMOVING = false;
-            ISREZISING = false;
+            ISRESIZING = false;
             ISRESIZINGLEFT = false;
             ISRESIZINGRIGHT = false;
             ISRESIZINGTOP = false;
