@@ -435,7 +435,7 @@ namespace priromex.ScreenParts {
             // The cache is then cleared so later reads pick up the stored value.
             if (ConfigHelper.ReadValue("OUTPUTDIRECTORY") == "") {
                 #region CaptureCheckDir
-                string CAPTURECHECKDIR = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath).ToString() + Path.DirectorySeparatorChar;
+                string CAPTURECHECKDIR = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + Path.DirectorySeparatorChar;
                 ConfigHelper.WriteValue("OUTPUTDIRECTORY", CAPTURECHECKDIR);
                 ConfigHelper.ClearConfigFromMemory();
                 #endregion
@@ -446,7 +446,7 @@ namespace priromex.ScreenParts {
                 SoundPlayer PLAYER = new SoundPlayer();
                 // The resource stream is handed to the player as is. Play returns immediately and
                 // sounds asynchronously.
-                PLAYER.Stream = (Stream)Properties.Resources.sndCapture;
+                PLAYER.Stream = Properties.Resources.sndCapture;
                 PLAYER.Play();
             }
             catch (Exception ex) {
@@ -656,11 +656,11 @@ namespace priromex.ScreenParts {
             FRMSIZE.ShowDialog();
             if (FRMSIZE.DialogResult == DialogResult.OK) {
                 FRMSIZE.Dispose();
-                this.Width = Convert.ToInt32(GlobalVariables.SP_SIZEX);
+                this.Width = GlobalVariables.SP_SIZEX;
                 // These sizes still pass through frmMain_Resize, so values below 16 are raised to
                 // 16.
-                this.Height = Convert.ToInt32(GlobalVariables.SP_SIZEY);
-                this.Location = new Point(Convert.ToInt32(GlobalVariables.SP_LOCATIONX), Convert.ToInt32(GlobalVariables.SP_LOCATIONY));
+                this.Height = GlobalVariables.SP_SIZEY;
+                this.Location = new Point(GlobalVariables.SP_LOCATIONX, GlobalVariables.SP_LOCATIONY);
                 ShowApplication();
                 this.Invalidate();
             }

@@ -61,7 +61,7 @@ namespace priromex.ScreenParts
         /// <summary>
         /// Value of GlobalHotkeys when Form was first opened.
         /// </summary>
-        private bool USE_HOTKEYS_VALUE_BEFORE_RESTART = new bool();
+        private bool USE_HOTKEYS_VALUE_BEFORE_RESTART = false;
 
         /// <summary>
         /// Set to true when Form has been loaded.
@@ -707,7 +707,7 @@ namespace priromex.ScreenParts
                 lbxImageFormat.SelectedItem = ConfigHelper.ReadValue("OUTPUTFORMAT");
 
                 chkUseCustomNaming.Checked = Convert.ToBoolean(ConfigHelper.ReadValue("USECUSTOMNAMING"));
-                tbxCustomNamingBaseName.Text = Convert.ToString(ConfigHelper.ReadValue("BASEFILENAME"));
+                tbxCustomNamingBaseName.Text = ConfigHelper.ReadValue("BASEFILENAME");
                 chkCustomNamingUseSequenceNumber.Checked = Convert.ToBoolean(ConfigHelper.ReadValue("ADDCAPTURENUMBER"));
                 chkCustomNamingTimeAndDate.Checked = Convert.ToBoolean(ConfigHelper.ReadValue("ADDTIMEDATE"));
 
@@ -791,7 +791,7 @@ namespace priromex.ScreenParts
             DialogResult result = folderBrowserCaptureDir.ShowDialog();
             if (result == DialogResult.OK)
             {
-                tbxCaptureDir.Text = folderBrowserCaptureDir.SelectedPath.ToString();
+                tbxCaptureDir.Text = folderBrowserCaptureDir.SelectedPath;
             }
         }
 
@@ -867,7 +867,7 @@ namespace priromex.ScreenParts
         /// </summary>
         private void VerifyTextboxCharacters()
         {
-            string textinput = tbxCustomNamingBaseName.Text.ToString();
+            string textinput = tbxCustomNamingBaseName.Text;
             tbxCustomNamingBaseName.Text = CleanInput(textinput);
         }
 
@@ -923,7 +923,7 @@ namespace priromex.ScreenParts
             try
             {
                 // write form back to file
-                ConfigHelper.WriteValue("OUTPUTDIRECTORY", tbxCaptureDir.Text.ToString());
+                ConfigHelper.WriteValue("OUTPUTDIRECTORY", tbxCaptureDir.Text);
                 ConfigHelper.WriteValue("CAPTURETOCLIPBOARD", chkCaptureToClipboard.Checked.ToString());
                 ConfigHelper.WriteValue("CAPTURETOFILE", chkCaptureToFile.Checked.ToString());
                 ConfigHelper.WriteValue("ALWAYSPROMPTFORFILENAME", chkAlwaysPromptFilename.Checked.ToString());
@@ -955,7 +955,7 @@ namespace priromex.ScreenParts
                 }
 
                 ConfigHelper.WriteValue("USECUSTOMNAMING", chkUseCustomNaming.Checked.ToString());
-                ConfigHelper.WriteValue("BASEFILENAME", tbxCustomNamingBaseName.Text.ToString());
+                ConfigHelper.WriteValue("BASEFILENAME", tbxCustomNamingBaseName.Text);
                 ConfigHelper.WriteValue("ADDCAPTURENUMBER", chkCustomNamingUseSequenceNumber.Checked.ToString());
                 ConfigHelper.WriteValue("ADDTIMEDATE", chkCustomNamingTimeAndDate.Checked.ToString());
 
@@ -973,7 +973,7 @@ namespace priromex.ScreenParts
                 //write to registry
                 try
                 {
-                    assemblyPath = System.Reflection.Assembly.GetExecutingAssembly().Location.ToString();
+                    assemblyPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
                     reg = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run", true);
 
                     if (chkStartWithWindows.Checked)
