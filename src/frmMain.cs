@@ -639,9 +639,7 @@ namespace priromex.ScreenParts {
         /// "042", 1000 gives "1000".
         /// </summary>
         private string CaptureNumberAddZeroes(int ORIGINALCAPTURENUMBER) {
-            string RETURNSTRING;
-            RETURNSTRING = String.Format("{0:000}", ORIGINALCAPTURENUMBER);
-            return RETURNSTRING;
+            return String.Format("{0:000}", ORIGINALCAPTURENUMBER);
         }
 
         private void SetSize() {
@@ -955,12 +953,10 @@ namespace priromex.ScreenParts {
             StringFormat HORZTEXT = new StringFormat();
 
             //Writing Text...
-            int TEXTHEIGHT = this.Height;
-            string STRHEIGHTTEXT = TEXTHEIGHT.ToString() + " px";
+            string STRHEIGHTTEXT = this.Height.ToString() + " px";
             PointF STRHEIGHTLOC = new PointF(1, 15);
 
-            int TEXTWIDTH = this.Width;
-            string STRWIDTHTEXT = TEXTWIDTH.ToString() + " px";
+            string STRWIDTHTEXT = this.Width.ToString() + " px";
             PointF STRWIDTHLOC = new PointF(15, 5);
 
             // Shows only the Major and Minor parts of the assembly version.

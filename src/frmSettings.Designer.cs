@@ -867,8 +867,7 @@ namespace priromex.ScreenParts
         /// </summary>
         private void VerifyTextboxCharacters()
         {
-            string textinput = tbxCustomNamingBaseName.Text;
-            tbxCustomNamingBaseName.Text = CleanInput(textinput);
+            tbxCustomNamingBaseName.Text = CleanInput(tbxCustomNamingBaseName.Text);
         }
 
         /// <summary>
