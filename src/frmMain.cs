@@ -280,50 +280,50 @@ namespace priromex.ScreenParts {
                 //Should you be propted for a filename or not
                 bool PROMPT = Convert.ToBoolean(ConfigHelper.ReadValue("ALWAYSPROMPTFORFILENAME"));
                 if (PROMPT) {
-                    SaveFileDialog STRSAVEDIALOG = new SaveFileDialog();
+                    SaveFileDialog SAVEDIALOG = new SaveFileDialog();
                     // The filter pairs a display name with a pattern taken straight from config:
                     // OUTPUTFORMAT for the label, "*" + OUTPUTSUFFIX as the pattern and
                     // OUTPUTSUFFIX as the default extension.
-                    STRSAVEDIALOG.Filter = STRFMT + " Image|*" + STRSFX;
-                    STRSAVEDIALOG.AddExtension = true;
-                    STRSAVEDIALOG.DefaultExt = STRSFX;
-                    STRSAVEDIALOG.FileName = LASTFILENAME;
-                    STRSAVEDIALOG.InitialDirectory = LASTDIRECTORY;
-                    STRSAVEDIALOG.SupportMultiDottedExtensions = true;
+                    SAVEDIALOG.Filter = STRFMT + " Image|*" + STRSFX;
+                    SAVEDIALOG.AddExtension = true;
+                    SAVEDIALOG.DefaultExt = STRSFX;
+                    SAVEDIALOG.FileName = LASTFILENAME;
+                    SAVEDIALOG.InitialDirectory = LASTDIRECTORY;
+                    SAVEDIALOG.SupportMultiDottedExtensions = true;
 
-                    STRSAVEDIALOG.Title = "Save ScreenPart As...";
-                    STRSAVEDIALOG.OverwritePrompt = true;
-                    STRSAVEDIALOG.ValidateNames = true;
+                    SAVEDIALOG.Title = "Save ScreenPart As...";
+                    SAVEDIALOG.OverwritePrompt = true;
+                    SAVEDIALOG.ValidateNames = true;
 
-                    DialogResult SAVERESULT = STRSAVEDIALOG.ShowDialog();
-                    if (SAVERESULT == DialogResult.OK && STRSAVEDIALOG.FileName != "") {
+                    DialogResult SAVERESULT = SAVEDIALOG.ShowDialog();
+                    if (SAVERESULT == DialogResult.OK && SAVEDIALOG.FileName != "") {
                         #region Save()
                         try {
                             // The image format is chosen by exact, case-sensitive match on
                             // OUTPUTFORMAT. Any other value writes nothing and shows no error.
                             if (STRFMT == "Bmp") {
-                                BMP.Save(STRSAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                                BMP.Save(SAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
                             }
                             else if (STRFMT == "Emf") {
-                                BMP.Save(STRSAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Emf);
+                                BMP.Save(SAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Emf);
                             }
                             else if (STRFMT == "Exif") {
-                                BMP.Save(STRSAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Exif);
+                                BMP.Save(SAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Exif);
                             }
                             else if (STRFMT == "Gif") {
-                                BMP.Save(STRSAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Gif);
+                                BMP.Save(SAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Gif);
                             }
                             else if (STRFMT == "Jpeg") {
-                                BMP.Save(STRSAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                                BMP.Save(SAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                             }
                             else if (STRFMT == "Png") {
-                                BMP.Save(STRSAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                                BMP.Save(SAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Png);
                             }
                             else if (STRFMT == "Tiff") {
-                                BMP.Save(STRSAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Tiff);
+                                BMP.Save(SAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Tiff);
                             }
                             else if (STRFMT == "Wmf") {
-                                BMP.Save(STRSAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Wmf);
+                                BMP.Save(SAVEDIALOG.FileName, System.Drawing.Imaging.ImageFormat.Wmf);
                             }
                         }
                         catch (Exception ex) {
@@ -332,8 +332,8 @@ namespace priromex.ScreenParts {
                         #endregion
 
                         // Remembered so the next prompt starts with the previous name.
-                        LASTFILENAME = STRSAVEDIALOG.FileName;
-                        LASTDIRECTORY = Path.GetDirectoryName(STRSAVEDIALOG.FileName);
+                        LASTFILENAME = SAVEDIALOG.FileName;
+                        LASTDIRECTORY = Path.GetDirectoryName(SAVEDIALOG.FileName);
                     }
                 }
                 else if (PROMPT == false) {
@@ -481,11 +481,11 @@ namespace priromex.ScreenParts {
         /// Compares by reference against the live open-forms list. A null or already-closed form
         /// counts as not open.
         /// </summary>
-        private bool CheckIfOpen(Form FORMNAME) {
+        private bool CheckIfOpen(Form FORM) {
             bool ISOPEN = false;
             FormCollection COLLECTION = Application.OpenForms;
             foreach (Form F in COLLECTION) {
-                if (F.Equals(FORMNAME)) {
+                if (F.Equals(FORM)) {
                     ISOPEN = true;
                     break;
                 }
@@ -498,8 +498,8 @@ namespace priromex.ScreenParts {
         /// </summary>
         private bool CheckIfApplicationIsStarted() {
             string CURRENTNAME = Process.GetCurrentProcess().ProcessName;
-            Process[] PROCESSNAME = Process.GetProcessesByName(CURRENTNAME);
-            if (PROCESSNAME.Length > 1) {
+            Process[] PROCESSES = Process.GetProcessesByName(CURRENTNAME);
+            if (PROCESSES.Length > 1) {
                 MessageBox.Show("Another Instance of this application is already running!", "Error Starting Application!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;
             }
