@@ -1066,7 +1066,7 @@ namespace priromex.ScreenParts
         private void tbxCustomNamingBaseName_KeyUp(object sender, KeyEventArgs e)
         {
             if (tbxCustomNamingBaseName.Text.StartsWith(" "))
-                tbxCustomNamingBaseName.Text = tbxCustomNamingBaseName.Text.TrimStart(new char[] { });
+                tbxCustomNamingBaseName.Text = tbxCustomNamingBaseName.Text.TrimStart();
 
             string beforeText = tbxCustomNamingBaseName.Text;
             VerifyTextboxCharacters();
